@@ -196,13 +196,13 @@ namespace UnityEngine
 			quit = false;
 			Time.timeScale = 1;
 			pending = scene;
+			Load();
 			Frame(false, false, KeyCode.None);
 		}
 
 		public static void Frame(bool down, bool up, KeyCode key)
 		{
 			if (quit) return;
-			if (pending != null) Load();
 			Input.down = down;
 			Input.up = up;
 			Input.key = key;
@@ -215,8 +215,9 @@ namespace UnityEngine
 				if (!started.Contains(behaviour)) { started.Add(behaviour); Call(behaviour, "Start"); }
 			foreach (MonoBehaviour behaviour in live) Call(behaviour, "Update");
 			foreach (Timer timer in timers.ToArray())
-				if (time >= timer.at && timers.Remove(timer))
+				if (time >= timer.at)
 				{
+					timers.Remove(timer);
 					if (timer.routine != null) Resume(timer.owner, timer.routine);
 					else Call(timer.owner, timer.method);
 				}
