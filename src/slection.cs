@@ -59,31 +59,30 @@ if(Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition),out  hit) &
 		
 		if(hit.collider.tag == "leftarrow")
 		{
-			// This arrow runs the same switch and advance as the right arrow, so both step in the
-			// same order.
+			// This arrow steps back: 0 shows s2, 1 shows s0, 2 shows s1, and change then goes down.
 			switch (change)
 			{
 				case 0:
-				gameObject.GetComponent<SpriteRenderer>().sprite = s1;
-				break;
-				
-				case 1:
 				gameObject.GetComponent<SpriteRenderer>().sprite = s2;
 				break;
 				
-				case 2:
+				case 1:
 				gameObject.GetComponent<SpriteRenderer>().sprite = s0;
+				break;
+				
+				case 2:
+				gameObject.GetComponent<SpriteRenderer>().sprite = s1;
 				break;
 				
 				default:
 				break;
 				}
-			if(change < 2)
+			if(change > 0)
 				{
-				change ++;
+				change --;
 				}else 
 				{
-					change = 0;
+					change = 2;
 				}
 			
 		}

@@ -27,10 +27,10 @@ public class JobsTest
 	}
 
 	[Fact]
-	public void BothArrowsStepRoundTheCharactersAndTheChoicePicksTheLevel()
+	public void TheArrowsStepRoundTheCharactersBothWaysAndTheChoicePicksTheLevel()
 	{
-		Assert.Equal("level 1\nclicked\ncharacter sprite charcters/1\ncharacter sprite charcters/22\nclicked\ncharacter sprite charcters/44\ncharacter sprite charcters/1\nad: interstitial shown\nlevel 3\nScore = 0\n",
-			Play("1", "tap rightarrow\ntap leftarrow\ntap rightarrow\ntap leftarrow\ntap playButton\n"));
+		Assert.Equal("level 1\nclicked\ncharacter sprite charcters/1\nclicked\ncharacter sprite charcters/22\nclicked\ncharacter sprite charcters/44\ncharacter sprite charcters/22\ncharacter sprite charcters/1\nad: interstitial shown\nlevel 3\nScore = 0\n",
+			Play("1", "tap rightarrow\ntap rightarrow\ntap rightarrow\ntap leftarrow\ntap leftarrow\ntap playButton\n"));
 	}
 
 	[Theory]
