@@ -5,7 +5,7 @@ public class Hitobject : MonoBehaviour {
 
 public Transform[] objPos;
 
-		int rr;
+		int randomIndex;
 	void Start () 
 	{
 	
@@ -20,14 +20,14 @@ public Transform[] objPos;
 	
  void ChangePos()
 	{
-	// The integer Range excludes its upper bound, so rr is 0, 1 or 2. objPos must hold at least
-	// three entries.
-	rr= Random.Range(0,3);
+	// The integer Range excludes its upper bound, so randomIndex is 0, 1 or 2. objPos must
+	// hold at least three entries.
+	randomIndex= Random.Range(0,3);
 		
-	if(rr== 2)
+	if(randomIndex== 2)
 		{
-			objPos[rr].gameObject.SetActive(true);
-			objPos[rr-2 ].gameObject.SetActive(false);
+			objPos[randomIndex].gameObject.SetActive(true);
+			objPos[randomIndex-2 ].gameObject.SetActive(false);
 			
 			
 			
@@ -35,8 +35,8 @@ public Transform[] objPos;
 		}
 		else
 			{
-			 objPos[rr].gameObject.SetActive(true);
-			objPos[rr +1 ].gameObject.SetActive(false);
+			 objPos[randomIndex].gameObject.SetActive(true);
+			objPos[randomIndex +1 ].gameObject.SetActive(false);
 			}
 	
 		// Rescheduling itself repeats the swap every 0.9 seconds.
