@@ -30,7 +30,7 @@ public class Gameover : MonoBehaviour
 				print("resstart");
 				// Reloads the scene index saved under "CurrentLevel". If that key was never saved,
 				// GetInt returns 0.
-				Application.LoadLevel((PlayerPrefs.GetInt("CurrentLevel")));
+				Application.LoadLevel(PlayerPrefs.GetInt("CurrentLevel"));
 			}
 			
 			if(hit.collider.tag == "resume")
